@@ -1,0 +1,67 @@
+#if UNITY_EDITOR_OSX
+using System.Diagnostics;
+using System.Text;
+using UnityEngine;
+
+public class ProcessStarter
+{
+    ///<summary>
+    ///description：打开一个程序，如果openShell为true，则先打开一个terminal，然后执行命令，shellExitType为负表示执行完不关闭shell，为0表示不关闭，为正表示关闭
+    ///</summary>
+    public static void StartProcess(string command, string argument, bool openShell, int shellExitType)
+    {
+        ProcessStartInfo start = new ProcessStartInfo();
+        start.CreateNoWindow = false;
+        start.ErrorDialog = true;
+        start.UseShellExecute = false;
+
+        string scriptCommand;
+        if (openShell)
+        {
+            scriptCommand = command + " " + argument;
+            if (shellExitType > 0)
+            {
+                scriptCommand += " ; exit; ";
+            }
+            else if (shellExitType < 0)
+            {
+                scriptCommand += " ; echo Press enter to exit: ; read n && exit; ";
+            }
+
+            start.FileName = "osascript";
+            start.Arguments = "-e ' tell application \"Terminal\" to do script \" " + scriptCommand + " \" '";
+            start.RedirectStandardOutput = false;
+            start.RedirectStandardError = false;
+            start.RedirectStandardInput = false;
+        }
+        else
+        {
+            start.FileName = command;
+            start.Arguments = argument;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
+            start.RedirectStandardInput = true;
+            start.StandardOutputEncoding = Encoding.UTF8;
+            start.StandardErrorEncoding = Encoding.UTF8;
+        }
+
+        Process p = Process.Start(start);
+        p.WaitForExit();
+
+        if (!openShell)
+        {
+            string Out = p.StandardOutput.ReadToEnd();
+            UnityEngine.Debug.Log(Out);
+
+            string error = p.StandardError.ReadToEnd().Trim();
+            if (!string.IsNullOrEmpty(error))
+            {
+                UnityEngine.Debug.LogWarning(error);
+            }
+        }
+
+        p.Close();
+    }
+
+}
+#endif

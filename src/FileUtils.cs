@@ -42,11 +42,12 @@ public class FileUtils
         if (string.IsNullOrEmpty(path))
             return string.Empty;
 
-        // For "a/b/c.txt" this gives "a/b"; a path with no '/' comes back unchanged rather than
-        // empty.
+        // For "a/b/c.txt" this gives "a/b"; a path with no '/' has an empty parent.
         int index = path.LastIndexOf('/');
         if (index >= 0)
             path = path.Substring(0, index);
+        else
+            path = string.Empty;
         return path;
     }
 

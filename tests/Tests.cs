@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using Xunit;
+
+public class Tests
+{
+    [Fact]
+    public void GetFileMD5GivesTheHexHash()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "abc");
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", FileUtils.GetFileMD5(file));
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void GetFileName()
+    {
+        Assert.Equal("c.txt", FileUtils.GetFileName("a/b/c.txt"));
+        Assert.Equal("a\\c.txt", FileUtils.GetFileName("a\\c.txt"));
+        Assert.Equal("", FileUtils.GetFileName(null));
+    }
+
+    [Fact]
+    public void GetFileParent()
+    {
+        Assert.Equal("a/b", FileUtils.GetFileParent("a/b/c.txt"));
+        Assert.Equal("", FileUtils.GetFileParent("Assets\\a.txt"));
+        Assert.Equal("", FileUtils.GetFileParent(""));
+    }
+
+    [Fact]
+    public void RemovePostfix()
+    {
+        string path = "a/b.meta";
+        FileUtils.RemovePostfix(ref path, ".meta");
+        Assert.Equal("a/b", path);
+        FileUtils.RemovePostfix(ref path, ".txt");
+        Assert.Equal("a/b", path);
+    }
+
+    [Fact]
+    public void CombinePath()
+    {
+        Assert.Equal("a/b.txt", FileUtils.CombinePath("a", "b.txt"));
+        Assert.Equal("a/b.txt", FileUtils.CombinePath("a/", "b.txt"));
+    }
+
+    [Fact]
+    public void StartProcessLogsOutputAndWarnsOfErrors()
+    {
+        StringWriter output = new StringWriter();
+        StringWriter error = new StringWriter();
+        TextWriter oldOutput = Console.Out;
+        TextWriter oldError = Console.Error;
+        Console.SetOut(output);
+        Console.SetError(error);
+        try
+        {
+            ProcessStarter.StartProcess("sh", "-c \"echo out; echo err >&2\"", false, 0);
+        }
+        finally
+        {
+            Console.SetOut(oldOutput);
+            Console.SetError(oldError);
+        }
+        Assert.Equal("out\n\n", output.ToString());
+        Assert.Equal("err\n", error.ToString());
+    }
+}

@@ -67,4 +67,13 @@ public class Tests
         Assert.Equal("out\n\n", output.ToString());
         Assert.Equal("err\n", error.ToString());
     }
+
+    [Fact]
+    public void StartProcessInAShellRunsTheCommand()
+    {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+        ProcessStarter.StartProcess("echo", "hi > " + file, true, 1);
+        Assert.Equal("hi\n", File.ReadAllText(file));
+        File.Delete(file);
+    }
 }

@@ -1,6 +1,7 @@
 #if UNITY_EDITOR_OSX
 using System.Diagnostics;
 using System.Text;
+using System.Threading.Tasks;
 using UnityEngine;
 
 public class ProcessStarter
@@ -46,14 +47,24 @@ public class ProcessStarter
         }
 
         Process p = Process.Start(start);
+        Task<string> output = null;
+        Task<string> errors = null;
+        if (!openShell)
+        {
+            // Read both pipes while the program runs, so that it never blocks on a full one, and
+            // close its input, so that a program that reads it gets its end and doesn't wait.
+            output = p.StandardOutput.ReadToEndAsync();
+            errors = p.StandardError.ReadToEndAsync();
+            p.StandardInput.Close();
+        }
         p.WaitForExit();
 
         if (!openShell)
         {
-            string Out = p.StandardOutput.ReadToEnd();
+            string Out = output.Result;
             UnityEngine.Debug.Log(Out);
 
-            string error = p.StandardError.ReadToEnd().Trim();
+            string error = errors.Result.Trim();
             if (!string.IsNullOrEmpty(error))
             {
                 UnityEngine.Debug.LogWarning(error);

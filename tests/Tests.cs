@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 public class Tests
@@ -58,14 +59,18 @@ public class Tests
         try
         {
             ProcessStarter.StartProcess("sh", "-c \"echo out; echo err >&2\"", false, 0);
+            // More than a pipe holds on each stream, then a read of its input.
+            Task large = Task.Run(() => ProcessStarter.StartProcess(
+                "sh", "-c \"printf %0100000d 0 >&2; printf %0100000d 0; cat\"", false, 0));
+            Assert.True(large.Wait(30000));
         }
         finally
         {
             Console.SetOut(oldOutput);
             Console.SetError(oldError);
         }
-        Assert.Equal("out\n\n", output.ToString());
-        Assert.Equal("err\n", error.ToString());
+        Assert.Equal("out\n\n" + new string('0', 100000) + "\n", output.ToString());
+        Assert.Equal("err\n" + new string('0', 100000) + "\n", error.ToString());
     }
 
     [Fact]

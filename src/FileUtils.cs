@@ -11,10 +11,12 @@ public class FileUtils
 {
     public static string GetFileMD5(string filePath)
     {
-        MD5 md5 = new MD5CryptoServiceProvider();
-        FileStream file = new FileStream(filePath, FileMode.Open);
-        byte[] Result = md5.ComputeHash(file);
-        file.Dispose();
+        byte[] Result;
+        using (MD5 md5 = new MD5CryptoServiceProvider())
+        using (FileStream file = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+        {
+            Result = md5.ComputeHash(file);
+        }
         StringBuilder sb = new StringBuilder();
         for (int i = 0; i < Result.Length; i++)
         {

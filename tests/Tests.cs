@@ -11,6 +11,10 @@ public class Tests
         string file = Path.GetTempFileName();
         File.WriteAllText(file, "abc");
         Assert.Equal("900150983cd24fb0d6963f7d28e17f72", FileUtils.GetFileMD5(file));
+        using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+        {
+            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", FileUtils.GetFileMD5(file));
+        }
         File.Delete(file);
     }
 

@@ -61,8 +61,7 @@ public class ProcessStarter
 
         if (!openShell)
         {
-            string Out = output.Result;
-            UnityEngine.Debug.Log(Out);
+            UnityEngine.Debug.Log(output.Result);
 
             string error = errors.Result.Trim();
             if (!string.IsNullOrEmpty(error))
